@@ -27,11 +27,9 @@ namespace msclr.interop {
         {
             System.IDisposable disposeMe;
             // Nothing is removed from the list, so a second Dispose() disposes every item again.
-            var clean_node = _clean_up_list.GetEnumerator();
-
-            while( clean_node.MoveNext() )
+            foreach( object clean_node in _clean_up_list )
             {
-                disposeMe = clean_node.Current as System.IDisposable;
+                disposeMe = clean_node as System.IDisposable;
                 if ( disposeMe != null )
                 {
                     disposeMe.Dispose();
